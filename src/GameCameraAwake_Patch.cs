@@ -8,7 +8,7 @@ namespace TuneYourZoom
      /// before being replaced.
      /// </summary>
      [HarmonyPatch(typeof(GameCamera), "Awake", new System.Type[] { })]
-	public class GameCameraUpdate_Patch
+	public class GameCameraAwake_Patch
 	{
 		
 		public static void Postfix ()
